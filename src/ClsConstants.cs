@@ -7,6 +7,19 @@ using System.Xml.Serialization;
 namespace AccountDiary
 {
     /// <summary>
+    /// 元帳区分（Accounts.CATEGORY）
+    /// </summary>
+    public enum Kamoku
+    {
+        Asset = 0,          //資産
+        Liabilities = 1,    //負債
+        Sales = 2,          //売上等収入
+        Purchase = 3,       //仕入等支出
+        IncomeNon = 4,      //営業外収益
+        ExpenditoreNon = 5  //営業外支出
+    }
+
+    /// <summary>
     /// 共通の定数を宣言するクラス
     /// </summary>
     public static class ClsConstants

@@ -179,7 +179,6 @@ namespace AccountDiary
             // 
             // ctrlDgv1
             // 
-            this.ctrlDgv1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv1.BackgroundColor = System.Drawing.SystemColors.Control;
             this.ctrlDgv1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.ctrlDgv1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -192,6 +191,7 @@ namespace AccountDiary
             this.SHOW_KAMOKUNAME1,
             this.DISP1,
             this.ALIVE1});
+            this.ctrlDgv1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlDgv1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.ctrlDgv1.Location = new System.Drawing.Point(3, 3);
@@ -216,7 +216,6 @@ namespace AccountDiary
             // 
             // ctrlDgv2
             // 
-            this.ctrlDgv2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv2.BackgroundColor = System.Drawing.SystemColors.Control;
             this.ctrlDgv2.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.ctrlDgv2.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -229,6 +228,7 @@ namespace AccountDiary
             this.SHOW_KAMOKUNAME2,
             this.EDIT_DISP2,
             this.EDIT_ALIVE2});
+            this.ctrlDgv2.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlDgv2.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.ctrlDgv2.Location = new System.Drawing.Point(3, 3);
@@ -253,7 +253,6 @@ namespace AccountDiary
             // 
             // ctrlDgv3
             // 
-            this.ctrlDgv3.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv3.BackgroundColor = System.Drawing.SystemColors.Control;
             this.ctrlDgv3.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.ctrlDgv3.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -266,6 +265,7 @@ namespace AccountDiary
             this.SHOW_KAMOKUNAME3,
             this.EDIT_DISP3,
             this.EDIT_ALIVE3});
+            this.ctrlDgv3.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlDgv3.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.ctrlDgv3.Location = new System.Drawing.Point(3, 3);
@@ -290,7 +290,6 @@ namespace AccountDiary
             // 
             // ctrlDgv4
             // 
-            this.ctrlDgv4.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv4.BackgroundColor = System.Drawing.SystemColors.Control;
             this.ctrlDgv4.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.ctrlDgv4.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -303,6 +302,7 @@ namespace AccountDiary
             this.SHOW_KAMOKUNAME4,
             this.EDIT_DISP4,
             this.EDIT_ALIVE4});
+            this.ctrlDgv4.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlDgv4.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.ctrlDgv4.Location = new System.Drawing.Point(3, 3);
@@ -327,7 +327,6 @@ namespace AccountDiary
             // 
             // ctrlDgv5
             // 
-            this.ctrlDgv5.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv5.BackgroundColor = System.Drawing.SystemColors.Control;
             this.ctrlDgv5.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.ctrlDgv5.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -340,6 +339,7 @@ namespace AccountDiary
             this.SHOW_KAMOKUNAME5,
             this.EDIT_DISP5,
             this.EDIT_ALIVE5});
+            this.ctrlDgv5.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv5.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlDgv5.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.ctrlDgv5.Location = new System.Drawing.Point(3, 3);
@@ -364,7 +364,6 @@ namespace AccountDiary
             // 
             // ctrlDgv6
             // 
-            this.ctrlDgv6.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv6.BackgroundColor = System.Drawing.SystemColors.Control;
             this.ctrlDgv6.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.ctrlDgv6.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -377,6 +376,7 @@ namespace AccountDiary
             this.SHOW_KAMOKUNAME6,
             this.EDIT_DISP,
             this.EDIT_ALIVE});
+            this.ctrlDgv6.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlDgv6.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
             this.ctrlDgv6.Location = new System.Drawing.Point(3, 3);

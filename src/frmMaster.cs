@@ -645,4 +645,14 @@ namespace AccountDiary
         #endregion
 
     }
+
+    /// <summary>
+    /// ctrlDgv1～ctrlDgv6 の列順（frmMaster.Designer.cs の Columns.AddRange の順）
+    /// </summary>
+    enum colName1 { NUM, CODE, KAMOKUNAME, DISP, ALIVE, SHOW_CODE, SHOW_KAMOKUNAME, EDIT_DISP, EDIT_ALIVE }
+    enum colName2 { NUM, CODE, KAMOKUNAME, DISP, ALIVE, SHOW_CODE, SHOW_KAMOKUNAME, EDIT_DISP, EDIT_ALIVE }
+    enum colName3 { NUM, CODE, KAMOKUNAME, DISP, ALIVE, SHOW_CODE, SHOW_KAMOKUNAME, EDIT_DISP, EDIT_ALIVE }
+    enum colName4 { NUM, CODE, KAMOKUNAME, DISP, ALIVE, SHOW_CODE, SHOW_KAMOKUNAME, EDIT_DISP, EDIT_ALIVE }
+    enum colName5 { NUM, CODE, KAMOKUNAME, DISP, ALIVE, SHOW_CODE, SHOW_KAMOKUNAME, EDIT_DISP, EDIT_ALIVE }
+    enum colName6 { NUM, CODE, KAMOKUNAME, DISP, ALIVE, SHOW_CODE, SHOW_KAMOKUNAME, EDIT_DISP, EDIT_ALIVE }
 }

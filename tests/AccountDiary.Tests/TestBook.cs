@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AccountDiary;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AccountDiary.Tests
+{
+    /// <summary>一時フォルダに ClsRegDB で帳簿を作り、設定をそこへ向ける。</summary>
+    public sealed class TestBook : IDisposable
+    {
+        public string Folder { get; }
+        public string Path { get; }
+
+        public TestBook(string name = "book", string startDate = "2026/01/01", decimal zandaka = 10000M, bool create = true)
+        {
+            ClsConstants.constructSettings();
+            Folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "acd-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            ClsConstants.Settings.dbFolderPath = Folder;
+            using (ClsRegDB reg = new ClsRegDB { p_dbName = name, p_startDate = startDate, p_zandaka = zandaka })
+            {
+                Path = reg.makeFilePath();
+                if (create) reg.ConstructionDB();
+            }
+            ClsConstants.Settings.currentDB = Path;
+        }
+
+        public DataTable Query(string sql)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + Path))
+            using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, conn))
+            {
+                DataTable dt = new DataTable();
+                adapter.Fill(dt);
+                return dt;
+            }
+        }
+
+        public void Dispose()
+        {
+            SQLiteConnection.ClearAllPools();
+            Directory.Delete(Folder, true);
+        }
+    }
+
+    /// <summary>
+    /// 画面を Application.Run で動かす。出たメッセージボックスは「題:本文」で記録し、answer で閉じる。
+    /// </summary>
+    public static class Screen
+    {
+        public static List<string> Run(frmMaster form, Action<frmMaster> act, DialogResult answer = DialogResult.Yes)
+        {
+            List<string> messages = new List<string>();
+            Exception error = null;
+            Timer boxes = new Timer { Interval = 30 };
+            boxes.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    messages.Add(f.Text + ":" + f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    f.DialogResult = answer;
+                }
+            };
+            Timer limit = new Timer { Interval = 20000 };
+            limit.Tick += (s, e) => { error = new TimeoutException(); Application.Exit(); };
+            form.Shown += (s, e) =>
+            {
+                if (act == null || form.IsDisposed) return;
+                form.BeginInvoke(new Action(() =>
+                {
+                    try { act(form); }
+                    catch (Exception ex) { error = ex; form.Close(); }
+                }));
+            };
+            boxes.Start();
+            limit.Start();
+            Application.Run(form);
+            boxes.Dispose();
+            limit.Dispose();
+            if (error != null) throw new Exception("画面の操作で例外", error);
+            return messages;
+        }
+
+        public static CtrlDgv Grid(frmMaster form, int n)
+        {
+            return (CtrlDgv)typeof(frmMaster).GetField("ctrlDgv" + n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+    }
+}
