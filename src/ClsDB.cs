@@ -110,8 +110,6 @@ namespace AccountDiary
         {
             try
             {
-                // Never reset to false after the release below, so a later call still reaches the
-                // null _tran and throws.
                 if (!this._isBeginTran) return;
                 if (ret)
                 {
@@ -139,6 +137,7 @@ namespace AccountDiary
                     _tran.Dispose();
                     _tran = null;
                 }
+                _isBeginTran = false;
                 if (_conn != null)
                 {
                     _conn.Dispose();

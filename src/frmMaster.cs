@@ -50,14 +50,14 @@ namespace AccountDiary
                 switch (dgv.CurrentCell.OwningColumn.Index)
                 {
                     //科目コード
-                    case 3:
+                    case (int)colName1.SHOW_CODE:
                         tb.KeyPress += new KeyPressEventHandler(edit_KeyPress);
                         tb.ImeMode = ImeMode.Disable;
                         tb.MaxLength = 10;
                         break;
 
                     //科目名
-                    case 4:
+                    case (int)colName1.SHOW_KAMOKUNAME:
                         tb.ImeMode = ImeMode.On;
                         tb.MaxLength = 10;
                         break;
@@ -110,6 +110,7 @@ namespace AccountDiary
                 // the database file was missing.
                 isUtilityCall = true;
                 this.Close();
+                return;
             }
 
             // ２．データ表示

@@ -69,8 +69,9 @@ namespace AccountDiary.Tests
                     f.DialogResult = answer;
                 }
             };
-            Timer limit = new Timer { Interval = 20000 };
-            limit.Tick += (s, e) => { error = new TimeoutException(); Application.Exit(); };
+            // 画面が閉じても Run が戻らないとき（メッセージループが残る）は、テストを止めずにホストごと終える
+            Timer limit = new Timer { Interval = 15000 };
+            limit.Tick += (s, e) => { Console.Error.WriteLine("画面が 15 秒で終わらない: " + form.Text); Environment.Exit(1); };
             form.Shown += (s, e) =>
             {
                 if (act == null || form.IsDisposed) return;
@@ -91,7 +92,29 @@ namespace AccountDiary.Tests
 
         public static CtrlDgv Grid(frmMaster form, int n)
         {
-            return (CtrlDgv)typeof(frmMaster).GetField("ctrlDgv" + n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return (CtrlDgv)form.Controls.Find("ctrlDgv" + n, true)[0];
+        }
+
+        /// <summary>
+        /// 新規行の既定値（画面の DefaultValuesNeeded）を受け、科目名を入れた行を表に加える。
+        /// Mono の DataGridView は DefaultValuesNeeded を起こさず、バインドされた新規行の確定で例外になるため、
+        /// 既定値はイベントを直に起こして受け、確定は表に直接行う。
+        /// </summary>
+        public static void AddRow(CtrlDgv grid, string name)
+        {
+            DataGridViewRow row = new DataGridViewRow();
+            row.CreateCells(grid);
+            typeof(DataGridView).GetMethod("OnDefaultValuesNeeded", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new DataGridViewRowEventArgs(row) });
+            object[] values = row.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
+            values[(int)colName1.SHOW_KAMOKUNAME] = name;
+            ((DataTable)grid.DataSource).Rows.Add(values);
+        }
+
+        /// <summary>終了ボタンを押す。</summary>
+        public static void Exit(frmMaster form)
+        {
+            ((Button)form.Controls.Find("btn_exit", true)[0]).PerformClick();
         }
     }
 }
