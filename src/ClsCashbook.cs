@@ -111,6 +111,7 @@ namespace AccountDiary
             sSql.AppendLine("	,(SELECT ifnull(SUM((-2 * BS_TYPE + 1) * PRICE), 0)");
             sSql.AppendLine("      FROM Tran WHERE TRAN_DATE >= @START_DATE AND TRAN_DATE < @FROM_DATE) AS ZANDAKA ");
             sSql.AppendLine(" UNION ALL");
+            sSql.AppendLine(" SELECT * FROM (");
             sSql.AppendLine(" SELECT ");
             sSql.AppendLine("	 SUBSTR(T.TRAN_DATE, 5, 2) || '月' ||  SUBSTR(T.TRAN_DATE, 7, 2) || '日'  AS TRAN_DATE ");
             sSql.AppendLine("	,A.KAMOKUNAME           AS KAMOKUNAME ");
@@ -121,12 +122,14 @@ namespace AccountDiary
             sSql.AppendLine("    ,CASE WHEN T.BS_TYPE = 1 THEN T.PRICE");
             sSql.AppendLine("          ELSE 0  END       AS CREDIT ");
             sSql.AppendLine("	,0                      AS ZANDAKA	");
-            // This inner ORDER BY is the only ordering applied. UNION ALL in SQLite does not
-            // guarantee that row order survives, yet the running balance depends on it.
-            sSql.AppendLine("	FROM  (SELECT * FROM Tran ORDER BY TRAN_DATE,BS_TYPE) AS T ");
+            // The running balance depends on this order. The dated rows are ordered in a subquery
+            // that is the only term of its FROM, where SQLite keeps the ORDER BY; on a subquery
+            // inside the join it was dropped.
+            sSql.AppendLine("	FROM  Tran AS T ");
             sSql.AppendLine("    LEFT OUTER JOIN Accounts AS A ");
             sSql.AppendLine("	ON  A.NUM = T.SUBJECT ");
             sSql.AppendLine(" WHERE TRAN_DATE >= @FROM_DATE AND TRAN_DATE <= @TO_DATE");
+            sSql.AppendLine(" ORDER BY T.TRAN_DATE, T.BS_TYPE)");
 
             sSql.AppendLine(" UNION ALL ");
             sSql.AppendLine(" SELECT ");

@@ -47,8 +47,8 @@ namespace AccountDiary
             return File.Exists(ClsConstants.Settings.currentDB);
         }
         /// <summary>
-        /// Returns the row count of the result, and COUNT(*) always yields exactly one row, so this
-        /// is 1 whether the book has zero tables or many.
+        /// Returns the number of tables in the book (the amount column of the COUNT(*) row).
+        /// SQLite's own sqlite_sequence counts too, so a new book has 4.
         /// </summary>
         public int ExistTable()
         {
@@ -64,7 +64,7 @@ namespace AccountDiary
                 using (DataTable dt = new DataTable())
                 {
                     adapter.Fill(dt);
-                    return dt.Rows.Count;
+                    return Convert.ToInt32(dt.Rows[0]["amount"]);
                 }
             }
             catch
