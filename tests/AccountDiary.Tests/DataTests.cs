@@ -67,12 +67,12 @@ namespace AccountDiary.Tests
             {
                 Assert.Equal(Path.Combine(book.Folder, "新帳簿.acd"), book.Path);
                 Assert.Equal(new[] { "Accounts", "Control", "Tran" },
-                    book.Query("SELECT name FROM sqlite_master WHERE type = 'table' AND name <> 'sqlite_sequence' ORDER BY name").Rows.Cast<DataRow>().Select(r => r[0]));
+                    book.Query("SELECT name FROM sqlite_master WHERE type = 'table' AND name <> 'sqlite_sequence' ORDER BY name"));
                 Assert.Equal(new[] { "0:14", "1:9", "2:2", "3:27", "4:2", "5:2" },
-                    book.Query("SELECT CATEGORY || ':' || COUNT(*) FROM Accounts WHERE ALIVE = 0 GROUP BY CATEGORY").Rows.Cast<DataRow>().Select(r => r[0]));
-                Assert.Equal("2026/04/01|2500", string.Join("|", book.Query("SELECT START_DAY, ZANDAKA FROM Control").Rows.Cast<DataRow>().Single().ItemArray));
+                    book.Query("SELECT CATEGORY || ':' || COUNT(*) FROM Accounts WHERE ALIVE = 0 GROUP BY CATEGORY"));
+                Assert.Equal(new[] { "2026/04/01|2500" }, book.Query("SELECT START_DAY, ZANDAKA FROM Control"));
                 Assert.Equal(2500M, ClsConstants.Settings.zenZan);
-                Assert.Equal(0, book.Query("SELECT * FROM Tran").Rows.Count);
+                Assert.Empty(book.Query("SELECT * FROM Tran"));
             }
         }
 
@@ -186,7 +186,7 @@ namespace AccountDiary.Tests
                     main.EndTran(true);
                 }
                 Assert.Equal(new[] { "2|20260107|1|26|900|文具" },
-                    book.Query("SELECT NUM, TRAN_DATE, BS_TYPE, SUBJECT, PRICE, SUMMARY FROM Tran").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                    book.Query("SELECT NUM, TRAN_DATE, BS_TYPE, SUBJECT, PRICE, SUMMARY FROM Tran"));
             }
         }
 
@@ -247,7 +247,7 @@ namespace AccountDiary.Tests
                 master.EndTran(true);
                 master.EndTran(true);
                 master.EndTran(false);
-                Assert.Equal("現金", book.Query("SELECT KAMOKUNAME FROM Accounts WHERE NUM = 1").Rows[0][0]);
+                Assert.Equal(new[] { "現金" }, book.Query("SELECT KAMOKUNAME FROM Accounts WHERE NUM = 1"));
             }
         }
     }

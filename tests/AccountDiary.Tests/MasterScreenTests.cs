@@ -35,8 +35,7 @@ namespace AccountDiary.Tests
                 });
                 for (int c = 0; c < 6; c++)
                 {
-                    string[] expected = book.Query("SELECT KAMOKUNAME FROM Accounts WHERE CATEGORY = " + c + " ORDER BY NUM")
-                        .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+                    string[] expected = book.Query("SELECT KAMOKUNAME FROM Accounts WHERE CATEGORY = " + c + " ORDER BY NUM");
                     Assert.NotEmpty(expected);
                     Assert.Equal(expected, shown[c]);
                 }
@@ -64,8 +63,7 @@ namespace AccountDiary.Tests
                 Assert.True(form.IsDisposed);
                 Assert.Equal(new[] { "更新実行確認:更新を保存しますか？" }, messages);
                 Assert.Equal(new[] { "1|101|現金|0|0", "2||当座預金|0|2", "57||新科目|3|0" },
-                    book.Query("SELECT NUM, CODE, KAMOKUNAME, CATEGORY, DISP FROM Accounts WHERE NUM IN (1, 2) OR NUM > 56 ORDER BY NUM")
-                        .Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                    book.Query("SELECT NUM, CODE, KAMOKUNAME, CATEGORY, DISP FROM Accounts WHERE NUM IN (1, 2) OR NUM > 56 ORDER BY NUM"));
             }
         }
 
@@ -103,7 +101,7 @@ namespace AccountDiary.Tests
                 });
                 Assert.Equal(new[] { "更新:勘定科目名は必須入力項目です。【支払手形】の更新はキャンセルされました。", "更新実行確認:更新を保存しますか？" }, messages);
                 Assert.Equal(new[] { "|支払手形", "202|買掛金" },
-                    book.Query("SELECT CODE, KAMOKUNAME FROM Accounts WHERE NUM IN (15, 16) ORDER BY NUM").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                    book.Query("SELECT CODE, KAMOKUNAME FROM Accounts WHERE NUM IN (15, 16) ORDER BY NUM"));
             }
         }
 
@@ -173,7 +171,7 @@ namespace AccountDiary.Tests
 
         static string Dump(TestBook book)
         {
-            return string.Join("\n", book.Query("SELECT * FROM Accounts ORDER BY NUM").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+            return string.Join("\n", book.Query("SELECT * FROM Accounts ORDER BY NUM"));
         }
     }
 }

@@ -33,14 +33,15 @@ namespace AccountDiary.Tests
             ClsConstants.Settings.currentDB = Path;
         }
 
-        public DataTable Query(string sql)
+        /// <summary>帳簿を直に読み、各行の値を「|」でつないで返す。</summary>
+        public string[] Query(string sql)
         {
             using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + Path))
             using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(sql, conn))
+            using (DataTable dt = new DataTable())
             {
-                DataTable dt = new DataTable();
                 adapter.Fill(dt);
-                return dt;
+                return dt.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
             }
         }
 
