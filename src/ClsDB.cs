@@ -156,7 +156,7 @@ namespace AccountDiary
             {
                 if (disposing)
                 {
-                    ((IDisposable)this.handle).Dispose();
+                    this.handle.Dispose();
                 }
                 _disposed = true;
                 base.Dispose(disposing);
@@ -585,7 +585,7 @@ namespace AccountDiary
             {
                 if (disposing)
                 {
-                    ((IDisposable)this._handle).Dispose();
+                    this._handle.Dispose();
                 }
                 _thisDisposed = true;
                 base.Dispose(disposing);
@@ -677,7 +677,7 @@ namespace AccountDiary
             {
                 if (disposing)
                 {
-                    ((IDisposable)this.handle).Dispose();
+                    this.handle.Dispose();
                     if (dbFileNames != null)
                     {
                         dbFileNames.Clear();
