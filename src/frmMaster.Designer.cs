@@ -905,7 +905,7 @@ namespace AccountDiary
             this.Name = "frmMaster";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "勘定科目マスタ";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmMaster_Load);
             this.Shown += new System.EventHandler(this.frmMaster_Shown);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);

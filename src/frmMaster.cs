@@ -89,7 +89,7 @@ namespace AccountDiary
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmMaster_Load(object sender, EventArgs e)
         {
             // 「表示位置」プルダウン設定
             MakeGridComboBox();
