@@ -47,12 +47,12 @@ namespace AccountDiary
             this.NUM1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CODE1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.KAMOKUNAME1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.DISP = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ALIVE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DISP1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ALIVE1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SHOW_CODE1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SHOW_KAMOKUNAME1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.DISP1 = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.ALIVE1 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.EDIT_DISP1 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.EDIT_ALIVE1 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.NUM2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CODE2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.KAMOKUNAME2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -96,8 +96,8 @@ namespace AccountDiary
             this.ALIVE6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SHOW_CODE6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SHOW_KAMOKUNAME6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.EDIT_DISP = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.EDIT_ALIVE = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.EDIT_DISP6 = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.EDIT_ALIVE6 = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
             this.splitContainer1.SuspendLayout();
@@ -185,12 +185,12 @@ namespace AccountDiary
             this.NUM1,
             this.CODE1,
             this.KAMOKUNAME1,
-            this.DISP,
-            this.ALIVE,
+            this.DISP1,
+            this.ALIVE1,
             this.SHOW_CODE1,
             this.SHOW_KAMOKUNAME1,
-            this.DISP1,
-            this.ALIVE1});
+            this.EDIT_DISP1,
+            this.EDIT_ALIVE1});
             this.ctrlDgv1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlDgv1.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
@@ -374,8 +374,8 @@ namespace AccountDiary
             this.ALIVE6,
             this.SHOW_CODE6,
             this.SHOW_KAMOKUNAME6,
-            this.EDIT_DISP,
-            this.EDIT_ALIVE});
+            this.EDIT_DISP6,
+            this.EDIT_ALIVE6});
             this.ctrlDgv6.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.DisplayedCells;
             this.ctrlDgv6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ctrlDgv6.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
@@ -434,22 +434,22 @@ namespace AccountDiary
             this.KAMOKUNAME1.Visible = false;
             this.KAMOKUNAME1.Width = 109;
             // 
-            // DISP
+            // DISP1
             // 
-            this.DISP.DataPropertyName = "DISP";
-            this.DISP.HeaderText = "DISP";
-            this.DISP.Name = "DISP";
-            this.DISP.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.DISP.Visible = false;
-            this.DISP.Width = 36;
+            this.DISP1.DataPropertyName = "DISP";
+            this.DISP1.HeaderText = "DISP";
+            this.DISP1.Name = "DISP1";
+            this.DISP1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.DISP1.Visible = false;
+            this.DISP1.Width = 36;
             // 
-            // ALIVE
+            // ALIVE1
             // 
-            this.ALIVE.DataPropertyName = "ALIVE";
-            this.ALIVE.HeaderText = "ALIVE";
-            this.ALIVE.Name = "ALIVE";
-            this.ALIVE.Visible = false;
-            this.ALIVE.Width = 62;
+            this.ALIVE1.DataPropertyName = "ALIVE";
+            this.ALIVE1.HeaderText = "ALIVE";
+            this.ALIVE1.Name = "ALIVE1";
+            this.ALIVE1.Visible = false;
+            this.ALIVE1.Width = 62;
             // 
             // SHOW_CODE1
             // 
@@ -469,25 +469,25 @@ namespace AccountDiary
             this.SHOW_KAMOKUNAME1.Name = "SHOW_KAMOKUNAME1";
             this.SHOW_KAMOKUNAME1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // DISP1
+            // EDIT_DISP1
             // 
-            this.DISP1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.DISP1.DataPropertyName = "EDIT_DISP";
-            this.DISP1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
-            this.DISP1.FillWeight = 60F;
-            this.DISP1.HeaderText = "表示位置";
-            this.DISP1.Name = "DISP1";
+            this.EDIT_DISP1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.EDIT_DISP1.DataPropertyName = "EDIT_DISP";
+            this.EDIT_DISP1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
+            this.EDIT_DISP1.FillWeight = 60F;
+            this.EDIT_DISP1.HeaderText = "表示位置";
+            this.EDIT_DISP1.Name = "EDIT_DISP1";
             // 
-            // ALIVE1
+            // EDIT_ALIVE1
             // 
-            this.ALIVE1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.ALIVE1.DataPropertyName = "EDIT_ALIVE";
-            this.ALIVE1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
-            this.ALIVE1.FillWeight = 60F;
-            this.ALIVE1.HeaderText = "使用区分";
-            this.ALIVE1.Name = "ALIVE1";
-            this.ALIVE1.Visible = false;
-            this.ALIVE1.Width = 80;
+            this.EDIT_ALIVE1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.EDIT_ALIVE1.DataPropertyName = "EDIT_ALIVE";
+            this.EDIT_ALIVE1.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
+            this.EDIT_ALIVE1.FillWeight = 60F;
+            this.EDIT_ALIVE1.HeaderText = "使用区分";
+            this.EDIT_ALIVE1.Name = "EDIT_ALIVE1";
+            this.EDIT_ALIVE1.Visible = false;
+            this.EDIT_ALIVE1.Width = 80;
             // 
             // NUM2
             // 
@@ -874,25 +874,25 @@ namespace AccountDiary
             this.SHOW_KAMOKUNAME6.Name = "SHOW_KAMOKUNAME6";
             this.SHOW_KAMOKUNAME6.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // EDIT_DISP
+            // EDIT_DISP6
             // 
-            this.EDIT_DISP.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.EDIT_DISP.DataPropertyName = "EDIT_DISP";
-            this.EDIT_DISP.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
-            this.EDIT_DISP.FillWeight = 60F;
-            this.EDIT_DISP.HeaderText = "表示位置";
-            this.EDIT_DISP.Name = "EDIT_DISP";
+            this.EDIT_DISP6.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.EDIT_DISP6.DataPropertyName = "EDIT_DISP";
+            this.EDIT_DISP6.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
+            this.EDIT_DISP6.FillWeight = 60F;
+            this.EDIT_DISP6.HeaderText = "表示位置";
+            this.EDIT_DISP6.Name = "EDIT_DISP6";
             // 
-            // EDIT_ALIVE
+            // EDIT_ALIVE6
             // 
-            this.EDIT_ALIVE.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
-            this.EDIT_ALIVE.DataPropertyName = "EDIT_ALIVE";
-            this.EDIT_ALIVE.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
-            this.EDIT_ALIVE.FillWeight = 60F;
-            this.EDIT_ALIVE.HeaderText = "使用区分";
-            this.EDIT_ALIVE.Name = "EDIT_ALIVE";
-            this.EDIT_ALIVE.Visible = false;
-            this.EDIT_ALIVE.Width = 80;
+            this.EDIT_ALIVE6.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.EDIT_ALIVE6.DataPropertyName = "EDIT_ALIVE";
+            this.EDIT_ALIVE6.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
+            this.EDIT_ALIVE6.FillWeight = 60F;
+            this.EDIT_ALIVE6.HeaderText = "使用区分";
+            this.EDIT_ALIVE6.Name = "EDIT_ALIVE6";
+            this.EDIT_ALIVE6.Visible = false;
+            this.EDIT_ALIVE6.Width = 80;
             // 
             // frmMaster
             // 
@@ -948,12 +948,12 @@ namespace AccountDiary
         private System.Windows.Forms.DataGridViewTextBoxColumn NUM1;
         private System.Windows.Forms.DataGridViewTextBoxColumn CODE1;
         private System.Windows.Forms.DataGridViewTextBoxColumn KAMOKUNAME1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn DISP;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ALIVE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn DISP1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ALIVE1;
         private System.Windows.Forms.DataGridViewTextBoxColumn SHOW_CODE1;
         private System.Windows.Forms.DataGridViewTextBoxColumn SHOW_KAMOKUNAME1;
-        private System.Windows.Forms.DataGridViewComboBoxColumn DISP1;
-        private System.Windows.Forms.DataGridViewComboBoxColumn ALIVE1;
+        private System.Windows.Forms.DataGridViewComboBoxColumn EDIT_DISP1;
+        private System.Windows.Forms.DataGridViewComboBoxColumn EDIT_ALIVE1;
         private System.Windows.Forms.DataGridViewTextBoxColumn NUM2;
         private System.Windows.Forms.DataGridViewTextBoxColumn CODE2;
         private System.Windows.Forms.DataGridViewTextBoxColumn KAMOKUNAME2;
@@ -997,7 +997,7 @@ namespace AccountDiary
         private System.Windows.Forms.DataGridViewTextBoxColumn ALIVE6;
         private System.Windows.Forms.DataGridViewTextBoxColumn SHOW_CODE6;
         private System.Windows.Forms.DataGridViewTextBoxColumn SHOW_KAMOKUNAME6;
-        private System.Windows.Forms.DataGridViewComboBoxColumn EDIT_DISP;
-        private System.Windows.Forms.DataGridViewComboBoxColumn EDIT_ALIVE;
+        private System.Windows.Forms.DataGridViewComboBoxColumn EDIT_DISP6;
+        private System.Windows.Forms.DataGridViewComboBoxColumn EDIT_ALIVE6;
     }
 }
